@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Avatar.功能类;
 
 namespace Avatar
 {
@@ -8,7 +7,6 @@ namespace Avatar
 	{
 
 		//Windows 窗体设计器所必需的
-		private System.ComponentModel.IContainer components;
 		
 		//注意: 以下过程是 Windows 窗体设计器所必需的
 		//可以使用 Windows 窗体设计器修改此过程。
