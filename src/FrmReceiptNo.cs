@@ -77,6 +77,7 @@ namespace Avatar
             FrmEdit.Instance.lblReceiptNo.Text = ReceiptNoHelper.GetReceiptNo();
             MT.Ok("单号规则已保存");
             Close();
+            FrmMain.Instance.ChangeActiveTab(true);
         }
     }
 }

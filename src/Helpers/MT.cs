@@ -20,7 +20,7 @@ namespace Avatar
             BackColor = Color.White;
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             Location = new Point(area.Right - Width - 10, area.Bottom - Height - 10);
-            Label label = new Label { Text = message, ForeColor = color, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle };
+            Label label = new Label { Text = message, ForeColor = color, Font = new Font(Font.FontFamily, 11F), Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle };
             label.Click += (s, e) => Close();
             Controls.Add(label);
             timer.Tick += (s, e) => Close();

@@ -202,13 +202,15 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnBoxTextChanged() { RaiseEditValueChanged(); }
 
+        /// <summary> 下拉部分的字体 </summary>
+        protected Font DropDownFont { get { return Properties.AppearanceDropDown.Font ?? Font; } }
+
         /// <summary> 下拉部分的内容 </summary>
         protected abstract Control CreatePopupContent();
 
         public void ShowPopup()
         {
             Control content = CreatePopupContent();
-            content.Font = Properties.AppearanceDropDown.Font ?? Font;
             dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size, Margin = Padding.Empty, Padding = Padding.Empty });
             dropDown.Show(this, new Point(0, Height));
@@ -233,7 +235,7 @@ namespace DevExpress.XtraEditors
         {
             List<string> chosen = new List<string>(Text.Split(','));
             chosen = chosen.ConvertAll(s => s.Trim());
-            CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, Width = Width };
+            CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = BorderStyle.None, Width = Width, Font = DropDownFont };
             foreach (object item in Properties.Items) list.Items.Add(item, chosen.Contains(Convert.ToString(item)));
             list.Height = Math.Max(1, Math.Min(list.Items.Count, 10)) * (list.ItemHeight + 4) + 4;
             list.ItemCheck += (s, e) => list.BeginInvoke((Action)(() =>
@@ -289,7 +291,7 @@ namespace DevExpress.XtraEditors
             {
                 ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, Size = new Size(Math.Max(Width, 500), 240)
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, Font = DropDownFont
             };
             List<string> fields = new List<string>();
             foreach (XtraGrid.Columns.GridColumn column in Properties.PopupView.Columns)
@@ -302,6 +304,7 @@ namespace DevExpress.XtraEditors
             if (table != null)
                 foreach (DataRowView row in table.DefaultView)
                     grid.Rows[grid.Rows.Add(fields.ConvertAll(f => row[f]).ToArray())].Tag = row;
+            grid.Size = new Size(Math.Max(Width, 500), Math.Min(300, grid.ColumnHeadersHeight + (grid.Rows.Count + 1) * grid.RowTemplate.Height));
             grid.CellClick += (s, e) =>
             {
                 if (e.RowIndex < 0) return;

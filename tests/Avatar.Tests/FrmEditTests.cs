@@ -45,6 +45,37 @@ namespace Avatar.Tests
         }
 
         [Fact]
+        public void Inputs_AreRememberedForTheNextStart()
+        {
+            UI.Start();
+            Type("txtItem2", "5.5");
+            UI.Run(() =>
+            {
+                Edit.cbbStatus.SelectedIndex = 1;
+                Field<ComboBoxEdit>("cbbCycle").SelectedIndex = 2;
+                Field<ComboBoxEdit>("cbbMainRemark").SelectedIndex = 1;
+            });
+            Assert.Equal("5.5", IniHelper.GetString("Main", "txtItem2", "", null));
+            Assert.Equal("1", IniHelper.GetString("Main", "StatusIndex", "", null));
+            Assert.Equal("年付", IniHelper.GetString("Main", "Cycle", "", null));
+            Assert.Equal("请妥善保管本收据", IniHelper.GetString("Main", "MainRemark", "", null));
+        }
+
+        [Fact]
+        public void CaptionClick_ReloadsItsList()
+        {
+            UI.Start();
+            Assert.True(DBHelper.Insert(new System.Text.StringBuilder("insert into tb_Cycle values ('半年付'); insert into tb_Customer (CustomerNo) values ('C009')")));
+            UI.Run(() =>
+            {
+                UI.Raise(Field<LayoutControlItem>("itemCycle"), "Click", EventArgs.Empty);
+                UI.Raise(Field<LayoutControlItem>("itemCustomerNo"), "Click", EventArgs.Empty);
+                Assert.Contains("半年付", Field<ComboBoxEdit>("cbbCycle").Properties.Items);
+                Assert.Equal(3, ((DataTable)Field<GridLookUpEdit>("cbbCustomerNo").Properties.DataSource).Rows.Count);
+            });
+        }
+
+        [Fact]
         public void ChoosingCustomer_FillsNamePhoneAddress()
         {
             UI.Start();
