@@ -37,10 +37,6 @@ namespace Avatar
                 tableMain.Controls.Add(new Label { Text = captions[i], TextAlign = ContentAlignment.MiddleLeft, Dock = DockStyle.Fill }, 0, i);
                 tableMain.Controls.Add(controls[i], 1, i);
             }
-            txtPrefix.EditValueChanged += (s, e) => ShowNewReceiptNo();
-            numNumLong.ValueChanged += (s, e) => ShowNewReceiptNo();
-            numCurrNum.ValueChanged += (s, e) => ShowNewReceiptNo();
-            chkOverAgain.CheckedChanged += (s, e) => ShowNewReceiptNo();
             Controls.Add(tableMain);
             ClientSize = new Size(420, 260);
             Text = "单号规则";
@@ -54,6 +50,10 @@ namespace Avatar
             numNumLong.Value = ReceiptNo.NumLong;
             numCurrNum.Value = ReceiptNo.CurrNum;
             chkOverAgain.Checked = ReceiptNo.OverAgain;
+            txtPrefix.EditValueChanged += (s, args) => ShowNewReceiptNo();
+            numNumLong.ValueChanged += (s, args) => ShowNewReceiptNo();
+            numCurrNum.ValueChanged += (s, args) => ShowNewReceiptNo();
+            chkOverAgain.CheckedChanged += (s, args) => ShowNewReceiptNo();
             ShowNewReceiptNo();
         }
 

@@ -17,6 +17,7 @@ namespace Avatar.Tests
             {
                 UI.Raise(UI.Get<LayoutControlItem>(FrmEdit.Instance, "itemReceiptNo"), "DoubleClick", EventArgs.Empty);
                 FrmReceiptNo rule = Application.OpenForms.OfType<FrmReceiptNo>().Single();
+                Assert.Equal(FrmEdit.Instance.lblReceiptNo.Text, UI.Get<LabelControl>(rule, "lblNewReceiptNo").Text);
                 UI.Get<TextEdit>(rule, "txtPrefix").Text = "SJ";
                 UI.Get<NumericUpDown>(rule, "numNumLong").Value = 4;
                 UI.Get<NumericUpDown>(rule, "numCurrNum").Value = 7;
@@ -26,6 +27,16 @@ namespace Avatar.Tests
             });
             Assert.Equal("SJ" + DateTime.Now.ToString("yyyyMMdd") + "0007", UI.Run(() => FrmEdit.Instance.lblReceiptNo.Text));
             Assert.Equal("4", IniHelper.GetString("ReceiptNo", "NumLong", "", null));
+            UI.Run(() =>
+            {
+                UI.Raise(UI.Get<LayoutControlItem>(FrmEdit.Instance, "itemReceiptNo"), "DoubleClick", EventArgs.Empty);
+                FrmReceiptNo rule = Application.OpenForms.OfType<FrmReceiptNo>().Single();
+                Assert.Equal("SJ", UI.Get<TextEdit>(rule, "txtPrefix").Text);
+                Assert.Equal(4, UI.Get<NumericUpDown>(rule, "numNumLong").Value);
+                Assert.Equal(7, UI.Get<NumericUpDown>(rule, "numCurrNum").Value);
+                Assert.True(UI.Get<CheckBox>(rule, "chkOverAgain").Checked);
+                Assert.Equal(FrmEdit.Instance.lblReceiptNo.Text, UI.Get<LabelControl>(rule, "lblNewReceiptNo").Text);
+            });
         }
     }
 }
