@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -114,6 +115,27 @@ namespace Avatar.Tests
             File.WriteAllText(path, "not a workbook");
             UI.Run(() => Ssc.LoadDocument(path));
             Assert.Contains(UI.Tips(), t => t.StartsWith("无法打开文件‘" + path + "’"));
+        }
+
+        [Fact]
+        public void OpenByOffice_HandsCurrentFileToXdgOpen()
+        {
+            OpenBatch();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "xdg")).FullName;
+            string script = Path.Combine(dir, "xdg-open"), got = Path.Combine(dir, "got.txt");
+            File.Delete(got);
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" > '" + got + ".tmp' && mv '" + got + ".tmp' '" + got + "'\n");
+            Process.Start("chmod", "+x " + script).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + Environment.GetEnvironmentVariable("PATH"));
+            string path = WriteSheet("my batch.xlsx", Row("C401", "甲", 10, null));
+            UI.Run(() =>
+            {
+                typeof(FrmBatchCreate).GetField("LastFileName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Batch, path);
+                UI.Get<Button>(Batch, "btnOpenByOffice").PerformClick();
+            });
+            for (int i = 0; i < 100 && !File.Exists(got); i++) Thread.Sleep(50);
+            Assert.Equal(path, File.ReadAllText(got).Trim());
+            Assert.Empty(UI.Tips());
         }
 
         [Fact]
