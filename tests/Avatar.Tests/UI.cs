@@ -19,6 +19,8 @@ namespace Avatar.Tests
 
         static Control StartThread()
         {
+            // No printer on any machine (libcups finds no server), so the tests see the no-printer tip and no modal preview.
+            Environment.SetEnvironmentVariable("CUPS_SERVER", "/nonexistent/cups.sock");
             Control control = null;
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
