@@ -12,12 +12,16 @@ namespace Avatar
     public partial class FrmEdit : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// Copies the form into ReceiptMain and Customer. It returns true whenever it finishes.
-        /// Amount text that cannot be parsed as a decimal throws out of this method instead of
-        /// giving false. Fields assigned before the failing box keep their new values.
+        /// Copies the form into ReceiptMain and Customer. It gives false, with a tip, when txtTotal
+        /// is empty because CalcTotalMoney could not parse an amount.
         /// </summary>
         private bool GetMainContent()
         {
+            if (txtTotal.Text == "")
+            {
+                MT.Error("收费项目金额格式不正确");
+                return false;
+            }
             ReceiptMain.ReceiptNo = lblReceiptNo.Text;
             // Dates are stored as text in year-month-day order with a 24-hour clock, e.g. 2:05 PM
             // becomes 14:05:00.

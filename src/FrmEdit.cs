@@ -307,8 +307,8 @@ namespace Avatar
         /// <summary> 计算合计 </summary>
         private void CalcTotalMoney()
         {
-            // Any parse failure is swallowed. Items parsed before the bad field are already stored
-            // in ReceiptMain, but Total and txtTotal keep their previous values.
+            // A parse failure empties txtTotal, so no earlier total stays on screen and 开单 and 修改
+            // refuse the receipt until every amount parses.
             try
             {
                 //// 判断是否收支，负数不补零
@@ -372,6 +372,7 @@ namespace Avatar
             }
             catch
             {
+                txtTotal.Text = "";
             }
         }
     }

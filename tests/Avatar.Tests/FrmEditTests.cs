@@ -122,13 +122,19 @@ namespace Avatar.Tests
         }
 
         [Fact]
-        public void Add_RefusesZeroTotalAndSavesNothing()
+        public void Add_RefusesZeroOrUnreadableTotalAndSavesNothing()
         {
             UI.Start();
             Type("txtItem1", "0");
             Click("btnAdd");
             Assert.Equal(0, Receipts().Rows.Count);
             Assert.Contains("合计金额不能为空或为零", UI.Tips());
+
+            Type("txtItem1", "10");
+            Type("txtItem2", "5x");
+            Assert.Equal("", UI.Run(() => Edit.txtTotal.Text));
+            Click("btnAdd");
+            Assert.Equal(0, Receipts().Rows.Count);
         }
 
         [Fact]
