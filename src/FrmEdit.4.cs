@@ -402,12 +402,11 @@ namespace Avatar
             fSQL.Append(ReceiptHelper.AddCustomer());  // 添加客户
             if (fSQL.Length > 0)
             {
-                MT.Ok("修改成功！");
-
                 ALLHelper.IsSaveSuccess = DBHelper.Insert(fSQL);
 
                 if (ALLHelper.IsSaveSuccess)
                 {
+                    MT.Ok("修改成功！");
                     FrmList.Instance.BindReceiptMain();
                     lblReceiptNo.Text = ReceiptNoHelper.GetReceiptNo();
                     EndEdit();

@@ -31,11 +31,25 @@ namespace Avatar.Tests
                 Assert.True(FrmEdit.Instance.btnEdit.Enabled);
                 Assert.Equal("张三", UI.Get<TextEdit>(FrmEdit.Instance, "txtCustomerName").Text);
                 Assert.Equal("000001", FrmEdit.Instance.lblReceiptNo.Text);
+                UI.Get<TextEdit>(FrmEdit.Instance, "txtItem1").Text = "5x";
+                FrmEdit.Instance.btnEdit.PerformClick();
+                Assert.True(FrmEdit.Instance.btnEdit.Enabled);
                 UI.Get<TextEdit>(FrmEdit.Instance, "txtItem1").Text = "25";
+            });
+            Assert.Contains("收费项目金额格式不正确", UI.Tips());
+            // A failed update keeps the receipt open and reports no success.
+            Assert.True(DBHelper.Update(new System.Text.StringBuilder("create trigger NoEdit before update on tb_ReceiptMain begin select raise(abort, 'locked'); end")));
+            UI.Run(() => FrmEdit.Instance.btnEdit.PerformClick());
+            Assert.DoesNotContain("修改成功！", UI.Tips());
+            Assert.True(UI.Run(() => FrmEdit.Instance.btnEdit.Enabled));
+            Assert.True(DBHelper.Update(new System.Text.StringBuilder("drop trigger NoEdit")));
+            UI.Run(() =>
+            {
                 FrmEdit.Instance.btnEdit.PerformClick();
                 Assert.False(FrmEdit.Instance.btnEdit.Enabled);
                 Assert.Equal("25", Grid.Rows[0].Cells["合计金额"].Value);
             });
+            Assert.Contains("修改成功！", UI.Tips());
             DataRow row = UI.Query("select * from tb_ReceiptMain").Rows.Cast<DataRow>().Single();
             Assert.Equal("贰拾伍元整", row["TotalBig"]);
             Assert.Equal(1L, row["DataEditCount"]);
