@@ -149,9 +149,6 @@ namespace Avatar
                         ReceiptMain.ReceiptNo = ReceiptNo.NewReceiptNo;
                     }
                     ReceiptMain.Id = GuidHelper.NewGuid(true);
-                    // Ids are collected as "id1,id2,...," and the trailing comma is cut off after
-                    // the loop.
-                    StrID = StrID + ReceiptMain.Id + ",";
                     //判断是否有值
                     Customer.CustomerNo = sheet.GetCellValue(0, i).TextValue;//取表格中的完整值
                     Customer.CustomerName = sheet.GetCellValue(1, i).TextValue;//取表格中的完整值
@@ -161,13 +158,16 @@ namespace Avatar
                     {
                         break;
                     }
+                    // Ids are collected as "id1,id2,...," and the trailing comma is cut off after
+                    // the loop.
+                    StrID = StrID + ReceiptMain.Id + ",";
                     Customer.CustomerPhone = sheet.GetCellValue(2, i).TextValue;
                     Customer.CustomerAddress = sheet.GetCellValue(3, i).TextValue;
                     ReceiptMain.Cycle = sheet.GetCellValue(4, i).TextValue;
                     //收费项目
                     if (sheet.GetCellValue(5, i).IsNumeric)
                         ReceiptMain.Item1 = Convert.ToDecimal(sheet.GetCellValue(5, i).NumericValue);
-                    else ReceiptMain.Item1 = Convert.ToDecimal("0" + sheet.GetCellValue(5, i).NumericValue.ToString());
+                    else ReceiptMain.Item1 = Convert.ToDecimal("0" + sheet.GetCellValue(5, i).TextValue);
                     // Positions 15 down to 1 fill the per-digit fields from the highest place to
                     // the lowest. The same pattern repeats below for every item and for the total.
                     ReceiptMain.Item112 = StringHelper.GetDigitOfNumber(ReceiptMain.Item1, 15);
@@ -188,7 +188,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(6, i).IsNumeric)
                         ReceiptMain.Item2 = Convert.ToDecimal(sheet.GetCellValue(6, i).NumericValue);
-                    else ReceiptMain.Item2 = Convert.ToDecimal("0" + sheet.GetCellValue(6, i).NumericValue.ToString());
+                    else ReceiptMain.Item2 = Convert.ToDecimal("0" + sheet.GetCellValue(6, i).TextValue);
                     ReceiptMain.Item212 = StringHelper.GetDigitOfNumber(ReceiptMain.Item2, 15);
                     ReceiptMain.Item211 = StringHelper.GetDigitOfNumber(ReceiptMain.Item2, 14);
                     ReceiptMain.Item210 = StringHelper.GetDigitOfNumber(ReceiptMain.Item2, 13);
@@ -207,7 +207,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(7, i).IsNumeric)
                         ReceiptMain.Item3 = Convert.ToDecimal(sheet.GetCellValue(7, i).NumericValue);
-                    else ReceiptMain.Item3 = Convert.ToDecimal("0" + sheet.GetCellValue(7, i).NumericValue.ToString());
+                    else ReceiptMain.Item3 = Convert.ToDecimal("0" + sheet.GetCellValue(7, i).TextValue);
                     ReceiptMain.Item312 = StringHelper.GetDigitOfNumber(ReceiptMain.Item3, 15);
                     ReceiptMain.Item311 = StringHelper.GetDigitOfNumber(ReceiptMain.Item3, 14);
                     ReceiptMain.Item310 = StringHelper.GetDigitOfNumber(ReceiptMain.Item3, 13);
@@ -226,7 +226,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(8, i).IsNumeric)
                         ReceiptMain.Item4 = Convert.ToDecimal(sheet.GetCellValue(8, i).NumericValue);
-                    else ReceiptMain.Item4 = Convert.ToDecimal("0" + sheet.GetCellValue(8, i).NumericValue.ToString());
+                    else ReceiptMain.Item4 = Convert.ToDecimal("0" + sheet.GetCellValue(8, i).TextValue);
                     ReceiptMain.Item412 = StringHelper.GetDigitOfNumber(ReceiptMain.Item4, 15);
                     ReceiptMain.Item411 = StringHelper.GetDigitOfNumber(ReceiptMain.Item4, 14);
                     ReceiptMain.Item410 = StringHelper.GetDigitOfNumber(ReceiptMain.Item4, 13);
@@ -245,7 +245,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(9, i).IsNumeric)
                         ReceiptMain.Item5 = Convert.ToDecimal(sheet.GetCellValue(9, i).NumericValue);
-                    else ReceiptMain.Item5 = Convert.ToDecimal("0" + sheet.GetCellValue(9, i).NumericValue.ToString());
+                    else ReceiptMain.Item5 = Convert.ToDecimal("0" + sheet.GetCellValue(9, i).TextValue);
                     ReceiptMain.Item512 = StringHelper.GetDigitOfNumber(ReceiptMain.Item5, 15);
                     ReceiptMain.Item511 = StringHelper.GetDigitOfNumber(ReceiptMain.Item5, 14);
                     ReceiptMain.Item510 = StringHelper.GetDigitOfNumber(ReceiptMain.Item5, 13);
@@ -264,7 +264,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(10, i).IsNumeric)
                         ReceiptMain.Item6 = Convert.ToDecimal(sheet.GetCellValue(10, i).NumericValue);
-                    else ReceiptMain.Item6 = Convert.ToDecimal("0" + sheet.GetCellValue(10, i).NumericValue.ToString());
+                    else ReceiptMain.Item6 = Convert.ToDecimal("0" + sheet.GetCellValue(10, i).TextValue);
                     ReceiptMain.Item612 = StringHelper.GetDigitOfNumber(ReceiptMain.Item6, 15);
                     ReceiptMain.Item611 = StringHelper.GetDigitOfNumber(ReceiptMain.Item6, 14);
                     ReceiptMain.Item610 = StringHelper.GetDigitOfNumber(ReceiptMain.Item6, 13);
@@ -283,7 +283,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(11, i).IsNumeric)
                         ReceiptMain.Item7 = Convert.ToDecimal(sheet.GetCellValue(11, i).NumericValue);
-                    else ReceiptMain.Item7 = Convert.ToDecimal("0" + sheet.GetCellValue(11, i).NumericValue.ToString());
+                    else ReceiptMain.Item7 = Convert.ToDecimal("0" + sheet.GetCellValue(11, i).TextValue);
                     ReceiptMain.Item712 = StringHelper.GetDigitOfNumber(ReceiptMain.Item7, 15);
                     ReceiptMain.Item711 = StringHelper.GetDigitOfNumber(ReceiptMain.Item7, 14);
                     ReceiptMain.Item710 = StringHelper.GetDigitOfNumber(ReceiptMain.Item7, 13);
@@ -302,7 +302,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(12, i).IsNumeric)
                         ReceiptMain.Item8 = Convert.ToDecimal(sheet.GetCellValue(12, i).NumericValue);
-                    else ReceiptMain.Item8 = Convert.ToDecimal("0" + sheet.GetCellValue(12, i).NumericValue.ToString());
+                    else ReceiptMain.Item8 = Convert.ToDecimal("0" + sheet.GetCellValue(12, i).TextValue);
                     ReceiptMain.Item812 = StringHelper.GetDigitOfNumber(ReceiptMain.Item8, 15);
                     ReceiptMain.Item811 = StringHelper.GetDigitOfNumber(ReceiptMain.Item8, 14);
                     ReceiptMain.Item810 = StringHelper.GetDigitOfNumber(ReceiptMain.Item8, 13);
@@ -321,7 +321,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(13, i).IsNumeric)
                         ReceiptMain.Item9 = Convert.ToDecimal(sheet.GetCellValue(13, i).NumericValue);
-                    else ReceiptMain.Item9 = Convert.ToDecimal("0" + sheet.GetCellValue(13, i).NumericValue.ToString());
+                    else ReceiptMain.Item9 = Convert.ToDecimal("0" + sheet.GetCellValue(13, i).TextValue);
                     ReceiptMain.Item912 = StringHelper.GetDigitOfNumber(ReceiptMain.Item9, 15);
                     ReceiptMain.Item911 = StringHelper.GetDigitOfNumber(ReceiptMain.Item9, 14);
                     ReceiptMain.Item910 = StringHelper.GetDigitOfNumber(ReceiptMain.Item9, 13);
@@ -340,7 +340,7 @@ namespace Avatar
 
                     if (sheet.GetCellValue(14, i).IsNumeric)
                         ReceiptMain.Item10 = Convert.ToDecimal(sheet.GetCellValue(14, i).NumericValue);
-                    else ReceiptMain.Item10 = Convert.ToDecimal("0" + sheet.GetCellValue(14, i).NumericValue.ToString());
+                    else ReceiptMain.Item10 = Convert.ToDecimal("0" + sheet.GetCellValue(14, i).TextValue);
                     ReceiptMain.Item1012 = StringHelper.GetDigitOfNumber(ReceiptMain.Item10, 15);
                     ReceiptMain.Item1011 = StringHelper.GetDigitOfNumber(ReceiptMain.Item10, 14);
                     ReceiptMain.Item1010 = StringHelper.GetDigitOfNumber(ReceiptMain.Item10, 13);

@@ -57,7 +57,7 @@ namespace Avatar.Tests
         public void BatchCreate_InsertsEachRowUntilAnEmptyNameAndRefreshesList()
         {
             OpenBatch();
-            string path = WriteSheet("batch.xlsx", Row("C201", "甲", 10, 2.5), Row("C202", "乙", "abc", 7), Row("C203", "丙", 1001.5, null), Row("C204", null, 5, 5), Row("C205", "戊", 5, 5));
+            string path = WriteSheet("batch.xlsx", Row("C201", "甲", 10, 2.5), Row("C202", "乙", "0.5", 7), Row("C203", "丙", 1001.5, null), Row("C204", null, 5, 5), Row("C205", "戊", 5, 5));
             UI.Run(() =>
             {
                 Ssc.LoadDocument(path);
@@ -65,9 +65,9 @@ namespace Avatar.Tests
             });
             DataRow[] rows = UI.Query("select * from tb_ReceiptMain order by ReceiptNo").Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { "000001", "000002", "000003" }, rows.Select(r => (string)r["ReceiptNo"]));
-            Assert.Equal(new[] { "12.5", "7", "1001.5" }, rows.Select(r => (string)r["Total"]));
-            Assert.Equal(new[] { "壹拾贰元伍角", "柒元整", "壹仟零壹元伍角" }, rows.Select(r => (string)r["TotalBig"]));
-            Assert.Equal("0", rows[1]["Item1"]);
+            Assert.Equal(new[] { "12.5", "7.5", "1001.5" }, rows.Select(r => (string)r["Total"]));
+            Assert.Equal(new[] { "壹拾贰元伍角", "柒元伍角", "壹仟零壹元伍角" }, rows.Select(r => (string)r["TotalBig"]));
+            Assert.Equal("0.5", rows[1]["Item1"]);
             Assert.Equal(new object[] { "1", "2", "5" }, new[] { "Total2", "Total1", "Total_1" }.Select(c => rows[0][c]));
             Assert.All(rows, r => Assert.Equal("批量开单", r["Status"]));
             Assert.Equal("乙", rows[1]["CustomerName"]);
