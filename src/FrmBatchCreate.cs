@@ -33,7 +33,7 @@ namespace Avatar
 
 
 
-        private void FrmMain_Load(object sender, EventArgs e)
+        private void FrmBatchCreate_Load(object sender, EventArgs e)
         {
             btnAdd_Preview.MenuManager = barManager1;
             btnAdd_Preview.DropDownControl = pmTemplate;
