@@ -102,7 +102,7 @@ namespace Avatar
         {
             try
             {
-                ArrayList IDArrayList = new ArrayList();
+                ArrayList SqlArrayList = new ArrayList();
                 string StrID = "";
                 // These fields are set once and shared by every receipt in the batch, so all of
                 // them carry the same timestamps and creator.
@@ -387,12 +387,12 @@ namespace Avatar
                     ReceiptMain.MainRemark = sheet.GetCellValue(17, i).TextValue;
                     // ReceiptMain holds shared state. Every field for this row must be set before
                     // this call, because the next row overwrites them.
-                    IDArrayList.Add(FrmEdit.Instance.AddReceiptMain());
+                    SqlArrayList.Add(FrmEdit.Instance.AddReceiptMain());
 
                 }
                 // When the loop added nothing, nothing is inserted and the save flag keeps its
                 // earlier value.
-                if (IDArrayList.Count > 0)
+                if (SqlArrayList.Count > 0)
                 {
                     // This strips the trailing comma, so the ids "a,b,c," become "a,b,c".
                     StrID = StrID.Substring(0, StrID.Length - 1);
@@ -401,7 +401,7 @@ namespace Avatar
                     ReceiptMain.Id = StrID;
                     // All rows are inserted in one call. IsSaveSuccess records whether that call
                     // succeeded.
-                    ALLHelper.IsSaveSuccess = DBHelper.Insert(IDArrayList);
+                    ALLHelper.IsSaveSuccess = DBHelper.Insert(SqlArrayList);
                     // The success message is shown only when the sender is a SimpleButton named
                     // btnAdd and the save succeeded.
                     if (sender is SimpleButton && (sender as SimpleButton).Name == "btnAdd" && ALLHelper.IsSaveSuccess) MT.Ok("保存成功，可在【开单记录】界面继续打印");
