@@ -250,13 +250,11 @@ namespace Avatar
             {
                 // Every item in this manager is a BarCheckItem added by InitPopupTemplate, because
                 // that method gives the menu its own new BarManager.
-                BarCheckItem PopupMenuItems = pmTemplate.Manager.Items[i] as BarCheckItem;
-                PopupMenuItems.Checked = false;
+                (pmTemplate.Manager.Items[i] as BarCheckItem).Checked = false;
             }
             //// 将模板值存入数据库，UPDATE，先全部清空，后选中其中一个
             //// 这样每次开打开程序，都能先找到被选中的模板项目，才不会偏移数据，调整格式
-            BarCheckItem PopupMenu = e.Item as BarCheckItem;
-            PopupMenu.Checked = true;
+            (e.Item as BarCheckItem).Checked = true;
 
             StringBuilder sb = new StringBuilder();
             sb.Append(" update tb_Template     ");
