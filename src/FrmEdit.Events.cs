@@ -224,7 +224,7 @@ namespace Avatar
             fSQL.Append(" DataEditCount    = DataEditCount + 1,");
             AppendSet(fSQL, "DataLastEditor", ReceiptMain.DataLastEditor);
             AppendSet(fSQL, "DataLastEditTime", ReceiptMain.DataLastEditTime, true);
-            fSQL.Append(" where Id         ='" + Convert.ToString(ReceiptMain.Id).Replace("'", "''") + "';");
+            fSQL.Append(" where Id         ='" + ReceiptMain.Id.Replace("'", "''") + "';");
             return fSQL.ToString();
         }
 
@@ -262,7 +262,7 @@ namespace Avatar
 
             fSQL.Append(" select *              ");
             fSQL.Append(" from   tb_ReceiptMain ");
-            fSQL.Append(" where  Id ='" + Convert.ToString(ReceiptMain.Id).Replace("'", "''") + "'");
+            fSQL.Append(" where  Id ='" + ReceiptMain.Id.Replace("'", "''") + "'");
 
             using (DataTable dt = DBHelper.GetDataTable(fSQL))
             {
