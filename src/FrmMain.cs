@@ -31,6 +31,14 @@ namespace Avatar
         {
             ShowChild(new FrmList());
             ShowChild(new FrmEdit());
+            FrmList.Instance.FormClosing += KeepOpen;
+            FrmEdit.Instance.FormClosing += KeepOpen;
+        }
+
+        /// <summary> 新开单据、开单记录常驻：用户关闭时保持打开，随主窗口一起关闭 </summary>
+        private void KeepOpen(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing) e.Cancel = true;
         }
 
         private void ShowChild(Form form)

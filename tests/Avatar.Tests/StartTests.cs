@@ -29,6 +29,13 @@ namespace Avatar.Tests
                 main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "批量开单").PerformClick();
                 Assert.Same(main, FrmBatchCreate.Instance.MdiParent);
                 Assert.True(FrmBatchCreate.Instance.Visible);
+                // A user's close of 新开单据 or 开单记录 leaves it to its menu entry; the main window's close ends all.
+                FrmEdit.Instance.Close();
+                FrmList.Instance.Close();
+                main.ChangeActiveTab(true);
+                Assert.Same(FrmEdit.Instance, main.ActiveMdiChild);
+                main.Close();
+                Assert.True(FrmEdit.Instance.IsDisposed && FrmList.Instance.IsDisposed && main.IsDisposed);
             });
         }
     }
